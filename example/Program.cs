@@ -21,9 +21,9 @@ Send("Awake", scene);
 Send("OnEnable", scene);
 Send("Start", scene);
 Console.WriteLine($"scales: far {far.transform.localScale}, near {near.transform.localScale}, back {back.transform.localScale}");
-for (int frame = 1; frame <= 8; frame++)
+for (int frame = 1; frame <= 10; frame++)
 {
-	Input.keyDown = frame == 8 ? KeyCode.Escape : KeyCode.None;
+	Input.keyDown = frame == 10 ? KeyCode.Escape : KeyCode.None;
 	Frame(scene);
 	Console.WriteLine($"x: camera {cam.transform.position.x:0.##}, far {far.transform.position.x:0.##}, near {near.transform.position.x:0.##}");
 }

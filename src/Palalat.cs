@@ -32,14 +32,6 @@ public class Palalat : MonoBehaviour
 	{
 		float num = this.cam.widthScene * 2f / this.render.sprite.bounds.size.x;
 		float num2 = Camera.main.orthographicSize * 2f / this.render.sprite.bounds.size.y;
-		if (this.autoRemoveCamera)
-		{
-			this.deltaRemove = new Vector2(this.render.sprite.bounds.size.x * this._transform.localScale.x / 2f + Camera.main.orthographicSize * (float)Screen.width / (float)Screen.height, this.deltaRemove.y);
-		}
-		if (this.autoScale == Palalat.AutoScale.nonScale)
-		{
-			return;
-		}
 		if (this.autoScale == Palalat.AutoScale.scaleX)
 		{
 			this._transform.localScale = new Vector3(this._transform.localScale.x * num, this._transform.localScale.y, this._transform.localScale.z);
@@ -55,6 +47,10 @@ public class Palalat : MonoBehaviour
 		else if (this.autoScale == Palalat.AutoScale.scaleXYfix)
 		{
 			this._transform.localScale = new Vector3(this._transform.localScale.x * (float)Math.Max((double)num, (double)num2), this._transform.localScale.y * (float)Math.Max((double)num, (double)num2), this._transform.localScale.z);
+		}
+		if (this.autoRemoveCamera)
+		{
+			this.deltaRemove = new Vector2(this.render.sprite.bounds.size.x * this._transform.localScale.x / 2f + Camera.main.orthographicSize * (float)Screen.width / (float)Screen.height, this.deltaRemove.y);
 		}
 	}
 

@@ -53,12 +53,12 @@ public class GameTests
 	[Fact]
 	public void LayerJumpsAheadOfTheCamera()
 	{
-		Palalat layer = GameTests.Layer(l => { l.autoRemoveCamera = true; l.delta = new Vector2(30f, 1f); });
-		this.cam.transform.position = new Vector3(12.5f, 0f, 0f);
+		Palalat layer = GameTests.Layer(l => { l.autoScale = scaleX; l.autoRemoveCamera = true; l.delta = new Vector2(30f, 1f); });
+		this.cam.transform.position = new Vector3(22.5f, 0f, 0f);
 		Frame(layer);
 		Vector3 jumped = layer.transform.position;
 		Send("OnEnable", layer);
-		Assert.Equal((12f, 30f, 1f, 0f), (layer.deltaRemove.x, jumped.x, jumped.y, layer.transform.position.x));
+		Assert.Equal((20f, 30f, 1f, 0f), (layer.deltaRemove.x, jumped.x, jumped.y, layer.transform.position.x));
 	}
 
 	[Fact]
