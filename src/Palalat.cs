@@ -30,23 +30,23 @@ public class Palalat : MonoBehaviour
 
 	private void SetData()
 	{
-		float num = this.cam.widthScene * 2f / this.render.sprite.bounds.size.x;
-		float num2 = Camera.main.orthographicSize * 2f / this.render.sprite.bounds.size.y;
+		float widthScale = this.cam.widthScene * 2f / this.render.sprite.bounds.size.x;
+		float heightScale = Camera.main.orthographicSize * 2f / this.render.sprite.bounds.size.y;
 		if (this.autoScale == Palalat.AutoScale.scaleX)
 		{
-			this._transform.localScale = new Vector3(this._transform.localScale.x * num, this._transform.localScale.y, this._transform.localScale.z);
+			this._transform.localScale = new Vector3(this._transform.localScale.x * widthScale, this._transform.localScale.y, this._transform.localScale.z);
 		}
 		else if (this.autoScale == Palalat.AutoScale.scaleY)
 		{
-			this._transform.localScale = new Vector3(this._transform.localScale.x, this._transform.localScale.y * num2, this._transform.localScale.z);
+			this._transform.localScale = new Vector3(this._transform.localScale.x, this._transform.localScale.y * heightScale, this._transform.localScale.z);
 		}
 		else if (this.autoScale == Palalat.AutoScale.scaleXY)
 		{
-			this._transform.localScale = new Vector3(this._transform.localScale.x * num, this._transform.localScale.y * num2, this._transform.localScale.z);
+			this._transform.localScale = new Vector3(this._transform.localScale.x * widthScale, this._transform.localScale.y * heightScale, this._transform.localScale.z);
 		}
 		else if (this.autoScale == Palalat.AutoScale.scaleXYfix)
 		{
-			this._transform.localScale = new Vector3(this._transform.localScale.x * (float)Math.Max((double)num, (double)num2), this._transform.localScale.y * (float)Math.Max((double)num, (double)num2), this._transform.localScale.z);
+			this._transform.localScale = new Vector3(this._transform.localScale.x * Math.Max(widthScale, heightScale), this._transform.localScale.y * Math.Max(widthScale, heightScale), this._transform.localScale.z);
 		}
 		if (this.autoRemoveCamera)
 		{
