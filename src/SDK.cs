@@ -5,8 +5,6 @@ public class SDK
 	public static void esc()
 	{
 		Debug.Log("111");
-		AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject @static = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity");
-		@static.Call("esc", new object[0]);
+		new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity").Call("esc");
 	}
 }
