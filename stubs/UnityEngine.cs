@@ -1,10 +1,6 @@
 // A plain stand-in for the Unity engine and its Android bridge, not on this machine.
 using System.Reflection;
 
-namespace UnityEngine.UI
-{
-}
-
 namespace UnityEngine
 {
 	public record struct Vector2(float x, float y);
